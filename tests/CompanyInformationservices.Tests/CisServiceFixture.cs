@@ -1,0 +1,33 @@
+using System;
+using System.ServiceModel;
+using CompanyInformationservices.CISServiceReference;
+using CisService;
+using Xunit;
+
+namespace CompanyInformationservices.Tests
+{
+    /// <summary>
+    /// Hosts the stand-in at the client endpoint of App.config for the tests of the "cis" collection.
+    /// </summary>
+    public class CisServiceFixture : IDisposable
+    {
+        private readonly ServiceHost host;
+
+        public CisServiceFixture()
+        {
+            host = new ServiceHost(typeof(CisServiceStub));
+            host.AddServiceEndpoint(typeof(Icis), new BasicHttpBinding(), "http://localhost:8732/cis");
+            host.Open();
+        }
+
+        public void Dispose()
+        {
+            host.Close();
+        }
+    }
+
+    [CollectionDefinition("cis")]
+    public class CisCollection : ICollectionFixture<CisServiceFixture>
+    {
+    }
+}
