@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using System.Windows.Forms;
 using CompanyInformationservices.CISServiceReference;
 using CisService;
 using Xunit;
@@ -18,6 +19,9 @@ namespace CompanyInformationservices.Tests
             host = new ServiceHost(typeof(CisServiceStub));
             host.AddServiceEndpoint(typeof(Icis), new BasicHttpBinding(), "http://localhost:8732/cis");
             host.Open();
+            // Under Mono the HTTP client posts its continuations to the forms' context of the
+            // thread that waits for the reply in Load, and the call then times out.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
         }
 
         public void Dispose()
