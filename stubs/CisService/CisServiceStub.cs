@@ -83,6 +83,7 @@ namespace CisService
                 x.Alapitaseve = int.Parse(ceg[15], CultureInfo.InvariantCulture);
                 x.Lejarat = DateTime.Now;
                 x.Errorcode = 0;
+                x.Error = "";
             }
             return true;
         }
