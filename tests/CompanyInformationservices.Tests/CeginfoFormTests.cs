@@ -40,10 +40,10 @@ namespace CompanyInformationservices.Tests
         // Adatoldal: Átadás az Atadkell-t, Díjbekérő a szolgálat Dijbekerokell-jét követi;
         // 101: csak Díjbekérő és Mégse; 100: csak Mégse.
         [Theory]
-        [InlineData("24680132-2-13", "ABL2", 1, false, false, true)]
-        [InlineData("24680132-2-13", "ABL3", 0, true, false, true)]
-        [InlineData("1234", "ABL4", 0, true, false, false)]
-        public void GombokBetoltesUtan(string adoszam, string regkod, int maxdb, bool atadkell, bool atadas, bool dijbekero)
+        [InlineData("24680132-2-13", "ABL2", 1, false, true)]
+        [InlineData("24680132-2-13", "ABL3", 0, true, true)]
+        [InlineData("1234", "ABL4", 0, true, false)]
+        public void GombokBetoltesUtan(string adoszam, string regkod, int maxdb, bool atadkell, bool dijbekero)
         {
             if (maxdb > 0)
             {
@@ -53,7 +53,7 @@ namespace CompanyInformationservices.Tests
             using (CeginfoForm form = new CeginfoForm(ci))
             {
                 form.Show();
-                Assert.Equal(atadas, Gomb(form, "button2").Visible);
+                Assert.False(Gomb(form, "button2").Visible);
                 Assert.Equal(dijbekero, Gomb(form, "button3").Visible);
                 Assert.True(Gomb(form, "button1").Visible);
             }
