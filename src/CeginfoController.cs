@@ -293,6 +293,7 @@ namespace CompanyInformationservices
             string szamot;
             bool bres;
             string cc;
+            string datum;
             // Separators such as dashes are dropped first. For example, "12345676-2-42" becomes
             // "12345676242", which has 11 digits.
             szamot = digitsOnly.Replace(res.Adoszam, "");
@@ -313,14 +314,23 @@ namespace CompanyInformationservices
                 res.Error = "Hibás adószám";
                 return true;
             }
-            // The token is the hash of the digits, today's date and Regkod. The date string passed
-            // to the service below must be the same "yyyy.MM.dd" text that goes into this hash.
-            cc = Md5AddSecret(szamot + DateTime.Today.ToString("yyyy.MM.dd") + res.Regkod);
+            // The token is the hash of the digits, today's date and Regkod. The date is read once,
+            // so the service gets the same "yyyy.MM.dd" text that goes into this hash.
+            datum = DateTime.Today.ToString("yyyy.MM.dd");
+            cc = Md5AddSecret(szamot + datum + res.Regkod);
             cis = new CompanyInformationservices.CISServiceReference.IcisClient();
             cí = new CompanyInformationservices.CISServiceReference.SvcCeginfo();
             // The cí created above is replaced by the out argument. Every field below comes from
             // the service's reply.
-            bres = cis.ciservice(out cí, szamot, res.Regkod, DateTime.Today.ToString("yyyy.MM.dd"), cc, res.Licenszkod, res.Prgkod);
+            try
+            {
+                bres = cis.ciservice(out cí, szamot, res.Regkod, datum, cc, res.Licenszkod, res.Prgkod);
+            }
+            catch
+            {
+                cis.Abort();
+                throw;
+            }
             res.Name = cí.Nev;
             res.Telepules = cí.Telepules;
             res.Utca = cí.Utca;
@@ -343,11 +353,11 @@ namespace CompanyInformationservices
             res.Lejarat = cí.Lejarat;
             res.Staircase = cí.Lepcsohaz;
             res.MaxDb = cí.Maxdb;
-            res.Telepules = cí.Telepules;
+            res.Orszag = cí.Orszag;
             res.Rnev = cí.RNev;
             res.Dijbekerokell = cí.Dijbekerokell;
             // The client is closed only after the out object has been read. If the call throws,
-            // this line is not reached.
+            // it is aborted above instead.
             cis.Close();
             return bres;
         }
@@ -363,6 +373,7 @@ namespace CompanyInformationservices
             if (cif.DialogResult == DialogResult.OK)
             {
             }
+            cif.Dispose();
         }
 
 

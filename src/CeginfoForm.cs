@@ -149,8 +149,8 @@ namespace CompanyInformationservices
                     <meta http-equiv='Content-Type' content='text/html; charset=iso-8859-2'>
                     <meta http-equiv='Content-Language' content='hu'>" + script + "</head><body>" + cc + "</body></html>";
                 err.DocumentText = err2;
-				// After a successful lookup, button visibility comes from the service flags, not
-				// from user input.
+				// After a successful lookup, Átadás follows the caller's Atadkell and Díjbekérő the
+				// service's Dijbekerokell, not user input.
 				button2.Visible = CompanyData.Atadkell;
 				button3.Visible = CompanyData.Dijbekerokell;
 			}

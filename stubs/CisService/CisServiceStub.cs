@@ -81,6 +81,7 @@ namespace CisService
                 x.Email = ceg[13];
                 x.Alapot = decimal.Parse(ceg[14], CultureInfo.InvariantCulture);
                 x.Alapitaseve = int.Parse(ceg[15], CultureInfo.InvariantCulture);
+                x.Orszag = ceg[16];
                 x.Lejarat = DateTime.Now;
                 x.Errorcode = 0;
                 x.Error = "";

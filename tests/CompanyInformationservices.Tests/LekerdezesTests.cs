@@ -23,6 +23,7 @@ namespace CompanyInformationservices.Tests
             Assert.Equal("1011 Budapest Fő utca 12   2 3", ci.Address);
             Assert.Equal("Működő", ci.Allapotstring);
             Assert.Equal("01-09-123456", ci.RegistrationNumber);
+            Assert.Equal("Magyarország", ci.Orszag);
             Assert.Equal(1, ci.UsedDb);
             Assert.Equal(10, ci.MaxDb);
         }
