@@ -289,10 +289,10 @@ namespace CompanyInformationservices
         public static bool GetCegInfo(Ceginfo res)
         {
             CompanyInformationservices.CISServiceReference.IcisClient cis;
-            CompanyInformationservices.CISServiceReference.SvcCeginfo cí;
+            CompanyInformationservices.CISServiceReference.SvcCeginfo valasz;
             string szamot;
             bool bres;
-            string cc;
+            string token;
             string datum;
             // Separators such as dashes are dropped first. For example, "12345676-2-42" becomes
             // "12345676242", which has 11 digits.
@@ -317,45 +317,43 @@ namespace CompanyInformationservices
             // The token is the hash of the digits, today's date and Regkod. The date is read once,
             // so the service gets the same "yyyy.MM.dd" text that goes into this hash.
             datum = DateTime.Today.ToString("yyyy.MM.dd");
-            cc = Md5AddSecret(szamot + datum + res.Regkod);
+            token = Md5AddSecret(szamot + datum + res.Regkod);
             cis = new CompanyInformationservices.CISServiceReference.IcisClient();
-            cí = new CompanyInformationservices.CISServiceReference.SvcCeginfo();
-            // The cí created above is replaced by the out argument. Every field below comes from
-            // the service's reply.
+            // Every field below comes from the service's reply.
             try
             {
-                bres = cis.ciservice(out cí, szamot, res.Regkod, datum, cc, res.Licenszkod, res.Prgkod);
+                bres = cis.ciservice(out valasz, szamot, res.Regkod, datum, token, res.Licenszkod, res.Prgkod);
             }
             catch
             {
                 cis.Abort();
                 throw;
             }
-            res.Name = cí.Nev;
-            res.Telepules = cí.Telepules;
-            res.Utca = cí.Utca;
-            res.HouseNumber = cí.Hazszam;
-            res.PostalCode = cí.Irsz;
-            res.Alapot = cí.Alapot;
-            res.RegistrationNumber = cí.Cegjegyzekszam;
+            res.Name = valasz.Nev;
+            res.Telepules = valasz.Telepules;
+            res.Utca = valasz.Utca;
+            res.HouseNumber = valasz.Hazszam;
+            res.PostalCode = valasz.Irsz;
+            res.Alapot = valasz.Alapot;
+            res.RegistrationNumber = valasz.Cegjegyzekszam;
             // Adoszam is overwritten with the form the service returns, which may differ from the
             // user's input.
-            res.Adoszam = cí.Adoszam;
-            res.Door = cí.Ajto;
-            res.Alapitaseve = cí.Alapitaseve;
-            res.Emelet = cí.Emelet;
-            res.Epulet = cí.Epulet;
-            res.Email = cí.Email;
-            res.Error = cí.Error;
-            res.Errorcode = cí.Errorcode;
-            res.UsedDb = cí.Felhasznaltdb;
-            res.PublicArea = cí.Kozterjell;
-            res.Lejarat = cí.Lejarat;
-            res.Staircase = cí.Lepcsohaz;
-            res.MaxDb = cí.Maxdb;
-            res.Orszag = cí.Orszag;
-            res.Rnev = cí.RNev;
-            res.Dijbekerokell = cí.Dijbekerokell;
+            res.Adoszam = valasz.Adoszam;
+            res.Door = valasz.Ajto;
+            res.Alapitaseve = valasz.Alapitaseve;
+            res.Emelet = valasz.Emelet;
+            res.Epulet = valasz.Epulet;
+            res.Email = valasz.Email;
+            res.Error = valasz.Error;
+            res.Errorcode = valasz.Errorcode;
+            res.UsedDb = valasz.Felhasznaltdb;
+            res.PublicArea = valasz.Kozterjell;
+            res.Lejarat = valasz.Lejarat;
+            res.Staircase = valasz.Lepcsohaz;
+            res.MaxDb = valasz.Maxdb;
+            res.Orszag = valasz.Orszag;
+            res.Rnev = valasz.RNev;
+            res.Dijbekerokell = valasz.Dijbekerokell;
             // The client is closed only after the out object has been read. If the call throws,
             // it is aborted above instead.
             cis.Close();
