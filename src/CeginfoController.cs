@@ -221,7 +221,7 @@ namespace CompanyInformationservices
         /// <summary>
         /// Matches every non-digit character, so Replace keeps only the digits.
         /// </summary>
-        private static Regex digitsOnly = new Regex(@"[^\d]");
+        private static Regex nonDigits = new Regex(@"[^\d]");
 
         /// <summary>
         /// Returns the MD5 of the UTF-8 bytes as 32 lowercase hex characters. The "x2" format pads
@@ -250,13 +250,13 @@ namespace CompanyInformationservices
         /// "1234567": 9+14+9+4+45+42+21 = 144, and 10 - 4 = 6. When the sum ends in 0, 10 % 10
         /// gives 0, so the result is always 0..9. Needs at least seven digit characters.
         /// </summary>
-        private static int Adoszamcv(string s0)
+        private static int Adoszamcv(string szamjegyek)
         {
             int sum = 0;
             int szorzo = 0;
             for (int i = 0; i < 7; i++)
             {
-                int num = Convert.ToInt32(s0.Substring(i, 1));
+                int num = Convert.ToInt32(szamjegyek.Substring(i, 1));
                 switch (i)
                 {
                     case 0:
@@ -296,7 +296,7 @@ namespace CompanyInformationservices
             string datum;
             // Separators such as dashes are dropped first. For example, "12345676-2-42" becomes
             // "12345676242", which has 11 digits.
-            szamot = digitsOnly.Replace(res.Adoszam, "");
+            szamot = nonDigits.Replace(res.Adoszam, "");
             // Fewer than 11 digits is rejected here. This also guarantees that the Substring calls
             // below, which read up to index 7, stay in range.
             if (szamot.Length < 11)
@@ -305,10 +305,10 @@ namespace CompanyInformationservices
                 res.Error = "Hibás adószám";
                 return true;
             }
-            int asz = Adoszamcv(szamot.Substring(0, 7));
+            int szamitott = Adoszamcv(szamot.Substring(0, 7));
             // The eighth digit is the check digit for the first seven.
-            int asz1 = Convert.ToInt32(szamot.Substring(7, 1));
-            if (asz != asz1)
+            int ellenorzo = Convert.ToInt32(szamot.Substring(7, 1));
+            if (szamitott != ellenorzo)
             {
                 res.Errorcode = 100;
                 res.Error = "Hibás adószám";
