@@ -14,7 +14,7 @@ namespace CompanyInformationservices
     {
         public Ceginfo CompanyData;
         private IContainer components = null;
-        private WebBrowser err;
+        private WebBrowser browser;
         private Button button1;
         private Button button2;
         private Button button3;
@@ -96,7 +96,7 @@ namespace CompanyInformationservices
             {
                 button2.Visible = false;
                 button3.Visible = true;
-                err.Navigate("http://ceginformaciosszolgalat.example/ceginformacios_szolgalat/fogyasztoivedelem.php?tipus=1");
+                browser.Navigate("http://ceginformaciosszolgalat.example/ceginformacios_szolgalat/fogyasztoivedelem.php?tipus=1");
             }
             else { 
 			// Any other nonzero code, including the -1 set above, shows the error page and hides
@@ -124,31 +124,31 @@ namespace CompanyInformationservices
                 // page.
                 hiba += "<div class='basicCeh'>" + WebUtility.HtmlEncode(CompanyData.Error) + "</div>";
                 hiba += "</body></html>";
-                err.DocumentText = hiba ;
+                browser.DocumentText = hiba ;
 				button2.Visible = false;
 				button3.Visible = false;
 			} else {
-                String ittlistavege, korrektimg;
+                String allapotsor, korrektimg;
 				// Alapot 0 selects the "nok" image. Any other value, including negatives, selects
 				// "ok".
 				korrektimg = CompanyData.Alapot == 0 ? "'assets/nok.gif'" : "'assets/ok.gif'";
-				ittlistavege = "<tr><td colspan='2'>{0}&nbsp;{1}</td></tr><tr><td><img src={2}></td><td valign='middle'><div class='basicCeh'>&nbsp;vegelegesitett adatok</div></td></tr>";
+				allapotsor = "<tr><td colspan='2'>{0}&nbsp;{1}</td></tr><tr><td><img src={2}></td><td valign='middle'><div class='basicCeh'>&nbsp;vegelegesitett adatok</div></td></tr>";
                 const String sor = "<tr><td colspan='2'>{0}&nbsp;{1}</td></tr>";
-                String cc, err2;
+                String sorok, adatlap;
                 // Uses HH, so the query time is shown on a 24-hour clock with seconds.
-                cc = string.Format(sor, "Lek&eacute;rdez&eacute;s d&aacute;tuma:", CompanyData.Lejarat.ToString("yyyy.MM.dd. HH:mm:ss"));
-                cc += string.Format(sor, "F&eacute;lhaszn&aacute;lt dorgoz&aacute;ssz&aacute;m a lek&eacute;rdez&eacute;sek sor&aacute;ban:", CompanyData.UsedDb.ToString());
-                cc += string.Format(ittlistavege, "St&aacute;tusz:", WebUtility.HtmlEncode(CompanyData.Allapotstring), korrektimg );
-				cc += string.Format(sor, "C&eacute;gn&eacute;v:", WebUtility.HtmlEncode(CompanyData.Name));
-				cc += string.Format(sor, "R&ouml;vidített c&eacute;gn&eacute;v:", WebUtility.HtmlEncode(CompanyData.Rnev));
-				cc += string.Format(sor,"Székhely:", WebUtility.HtmlEncode(CompanyData.Address));
-				cc += string.Format(sor, "E-mail c&iacute;m (elektronikus levelez&eacute;shez):", WebUtility.HtmlEncode(CompanyData.Email));
-				cc += string.Format(sor, "C&eacute;gjegyz&eacute;ksz&aacute;m:", WebUtility.HtmlEncode(CompanyData.RegistrationNumber));
+                sorok = string.Format(sor, "Lek&eacute;rdez&eacute;s d&aacute;tuma:", CompanyData.Lejarat.ToString("yyyy.MM.dd. HH:mm:ss"));
+                sorok += string.Format(sor, "F&eacute;lhaszn&aacute;lt dorgoz&aacute;ssz&aacute;m a lek&eacute;rdez&eacute;sek sor&aacute;ban:", CompanyData.UsedDb.ToString());
+                sorok += string.Format(allapotsor, "St&aacute;tusz:", WebUtility.HtmlEncode(CompanyData.Allapotstring), korrektimg );
+				sorok += string.Format(sor, "C&eacute;gn&eacute;v:", WebUtility.HtmlEncode(CompanyData.Name));
+				sorok += string.Format(sor, "R&ouml;vidített c&eacute;gn&eacute;v:", WebUtility.HtmlEncode(CompanyData.Rnev));
+				sorok += string.Format(sor,"Székhely:", WebUtility.HtmlEncode(CompanyData.Address));
+				sorok += string.Format(sor, "E-mail c&iacute;m (elektronikus levelez&eacute;shez):", WebUtility.HtmlEncode(CompanyData.Email));
+				sorok += string.Format(sor, "C&eacute;gjegyz&eacute;ksz&aacute;m:", WebUtility.HtmlEncode(CompanyData.RegistrationNumber));
 
-				err2 = @"<html><head>
+				adatlap = @"<html><head>
                     <meta http-equiv='Content-Type' content='text/html; charset=iso-8859-2'>
-                    <meta http-equiv='Content-Language' content='hu'>" + script + "</head><body>" + cc + "</body></html>";
-                err.DocumentText = err2;
+                    <meta http-equiv='Content-Language' content='hu'>" + script + "</head><body>" + sorok + "</body></html>";
+                browser.DocumentText = adatlap;
 				// After a successful lookup, Átadás follows the caller's Atadkell and Díjbekérő the
 				// service's Dijbekerokell, not user input.
 				button2.Visible = CompanyData.Atadkell;
@@ -178,20 +178,20 @@ namespace CompanyInformationservices
 
         private void InitializeComponent()
         {
-            this.err = new WebBrowser();
+            this.browser = new WebBrowser();
             this.button1 = new Button();
             this.button2 = new Button();
             this.button3 = new Button();
             this.SuspendLayout();
             // 
-            // err
+            // browser
             // 
-            this.err.Dock = DockStyle.Top;
-            this.err.Location = new Point(0, 0);
-            this.err.MinimumSize = new Size(20, 20);
-            this.err.Name = "err";
-            this.err.Size = new Size(658, 250);
-            this.err.TabIndex = 0;
+            this.browser.Dock = DockStyle.Top;
+            this.browser.Location = new Point(0, 0);
+            this.browser.MinimumSize = new Size(20, 20);
+            this.browser.Name = "browser";
+            this.browser.Size = new Size(658, 250);
+            this.browser.TabIndex = 0;
             // 
             // button1
             // 
@@ -231,7 +231,7 @@ namespace CompanyInformationservices
             this.Controls.Add(this.button3);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.button1);
-            this.Controls.Add(this.err);
+            this.Controls.Add(this.browser);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Name = "CeginfoForm";
             this.StartPosition = FormStartPosition.CenterScreen;
